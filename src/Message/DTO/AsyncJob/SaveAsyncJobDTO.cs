@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.AsyncJob;
+
+/// <summary>
+/// An asynchronous job to submit.
+/// </summary>
+public class SaveAsyncJobDTO
+{
+}

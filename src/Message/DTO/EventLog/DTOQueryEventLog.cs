@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.EventLog;
+
+/// <summary>
+/// An event log row.
+/// </summary>
+public class DTOQueryEventLog
+{
+}

@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.Message;
+
+/// <summary>
+/// A message row of the signed-in user.
+/// </summary>
+public class MessageDetailQueryDTO
+{
+}

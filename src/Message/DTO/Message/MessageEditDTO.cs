@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.Message;
+
+/// <summary>
+/// A message for editing.
+/// </summary>
+public class MessageEditDTO
+{
+}

@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.Message;
+
+/// <summary>
+/// An announcement row.
+/// </summary>
+public class MessageQueryDTO
+{
+}

@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.MsgDTO;
+
+/// <summary>
+/// A user group detail row.
+/// </summary>
+public class UserGroupDetailQueryDTO
+{
+}

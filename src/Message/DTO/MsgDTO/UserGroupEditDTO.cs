@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.MsgDTO;
+
+/// <summary>
+/// A user group for editing.
+/// </summary>
+public class UserGroupEditDTO
+{
+}

@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.MsgDTO;
+
+/// <summary>
+/// A user group row.
+/// </summary>
+public class UserGroupQueryDTO
+{
+}

@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.MsgDTO;
+
+/// <summary>
+/// A user group user row.
+/// </summary>
+public class UserGroupUserQueryDTO
+{
+}

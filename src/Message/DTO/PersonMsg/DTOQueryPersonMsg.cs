@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.PersonMsg;
+
+/// <summary>
+/// A personal message row.
+/// </summary>
+public class DTOQueryPersonMsg
+{
+}

@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.QueryDTO;
+
+/// <summary>
+/// A pending message row.
+/// </summary>
+public class PendingMessageQueryDTO
+{
+}

@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.QueryDTO;
+
+/// <summary>
+/// Pending message statistics.
+/// </summary>
+public class PendingMessageStatResultDTO
+{
+}

@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.SMDTO;
+
+/// <summary>
+/// An SMS recharge order for editing.
+/// </summary>
+public class DTOEditSMSRecharge
+{
+}

@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.SMDTO;
+
+/// <summary>
+/// An SMS template for editing.
+/// </summary>
+public class DTOEditSMSTemplate
+{
+}

@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.SMDTO;
+
+/// <summary>
+/// An SMS recharge order row.
+/// </summary>
+public class DTOQueryOrderRecharge
+{
+}

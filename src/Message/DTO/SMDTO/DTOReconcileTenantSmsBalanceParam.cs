@@ -1,0 +1,8 @@
+namespace SCM.Message.DTO.SMDTO;
+
+/// <summary>
+/// The arguments of a tenant SMS balance reconciliation.
+/// </summary>
+public class DTOReconcileTenantSmsBalanceParam
+{
+}
