@@ -42,6 +42,7 @@ namespace SCM.Contract.Message.ConvertValue
             //添加限制条件公开、当前租户
             var limitData = new List<string>(2) { "PUBLIC" };
             if (UserContext.IsLogin()) limitData.Add(UserContext.GetLoginUser().TTID);
+            searchParameters.QueryModel.Items.Add(new ConditionItem("TT_ID", QueryMethod.In, limitData));
 
             // A null reply from the service is treated as an empty list, so the method returns an
             // empty dictionary instead of throwing.

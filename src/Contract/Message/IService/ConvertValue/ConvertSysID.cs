@@ -44,6 +44,7 @@ public class ConvertSysID : IConvertSysID
         //添加限制条件公开、当前租户
         var limitData = new List<string>(2) { "PUBLIC" };
         if (UserContext.IsLogin()) limitData.Add(UserContext.GetLoginUser().TTID);
+        searchParameters.QueryModel.Items.Add(new ConditionItem("TT_ID", QueryMethod.In, limitData));
 
         // A null reply becomes an empty list, yielding an empty dictionary.
         var queryData = MsgServiceProxy.GetInstance().GetQueryRegEvents(ref searchParameters) ?? new List<SCM.Message.DTO.RegEvent.DTOQueryRegEvent>();
